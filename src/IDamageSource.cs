@@ -1,0 +1,9 @@
+namespace Undying
+{
+    /// <summary>
+    /// Where a damage came from.
+    /// </summary>
+    public interface IDamageSource
+    {
+    }
+}
