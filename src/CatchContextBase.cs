@@ -21,12 +21,12 @@ namespace Undying
         }
 
         /// <summary>
-        /// Does nothing until an exit has begun; without an exit animator the grab ends on the
-        /// first update after exiting.
+        /// Does nothing until an exit has begun, nor once the grab has ended; without an exit
+        /// animator the grab ends on the first update after exiting.
         /// </summary>
         virtual public void CatchUpdate(float deltaTime)
         {
-            if( Exiting )
+            if( Exiting && !Ended )
             {
                 if( CatchExitAnimator == null )
                 {

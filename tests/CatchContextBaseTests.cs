@@ -67,7 +67,7 @@ namespace Undying.Tests
         }
 
         [Fact]
-        public void ExitAnimatorIsTickedUntilFinishedThenTheGrabEnds()
+        public void ExitAnimatorIsTickedUntilFinishedThenTheGrabEndsOnce()
         {
             context.CatchUpdate(0.1f);
             Assert.Equal(new[] { "catcher start", "target start" }, log);
@@ -80,6 +80,7 @@ namespace Undying.Tests
             context.CatchUpdate(0.25f);
             Assert.False(context.Ended);
             context.CatchUpdate(0.5f);
+            context.CatchUpdate(0.5f);
 
             Assert.Equal(new[] { 0.25f, 0.5f }, animator.Ticks);
             Assert.True(context.Ended);
@@ -89,10 +90,11 @@ namespace Undying.Tests
         }
 
         [Fact]
-        public void ExitWithoutAnimatorEndsOnTheNextUpdate()
+        public void ExitWithoutAnimatorEndsOnceOnTheNextUpdate()
         {
             context.AddCatchExitAnimator(null);
             Assert.False(context.Ended);
+            context.CatchUpdate(0.1f);
             context.CatchUpdate(0.1f);
 
             Assert.True(context.Ended);
